@@ -20,6 +20,7 @@ public class Game : MonoBehaviour
         Helper.getAI();//endturn bug and wit
         //setting
         Helper.GetValues();
+        Nturn = PlayerPrefs.GetInt("Nturn");
         if (Nturn % 2 == 0)
         {
             Info.text = "P1" + "\n" + "       " + Player1.Money + "\n" + "       " + Player1.Food + "\n" + "       " + Player1.Soldier;
@@ -33,7 +34,6 @@ public class Game : MonoBehaviour
             common.sprite = BlueFlag;
             }
         }
-        Nturn = PlayerPrefs.GetInt("Nturn");
     }
     private void Awake()
     {
