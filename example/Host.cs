@@ -124,7 +124,7 @@ public class Host
                 string[] call = listener.TrimEnd(')').Split('(');
                 MonoBehaviour target = scripts.First(s => s.GetType().GetMethod(call[0]) != null);
                 object[] arguments = call.Length > 1 ? new object[] { int.Parse(call[1]) } : null;
-                button.onClick.AddListener(() => target.GetType().GetMethod(call[0]).Invoke(target, arguments));
+                button.onClick.AddListener(() => Invoke(target.GetType().GetMethod(call[0]), target, arguments));
             }
         }
         foreach (MonoBehaviour script in scripts)
@@ -143,7 +143,20 @@ public class Host
         MethodInfo method = script.GetType().GetMethod(message, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
         if (method != null)
         {
-            method.Invoke(script, null);
+            Invoke(method, script, null);
+        }
+    }
+
+    /// <summary>As the engine does, an exception that a script throws is logged and the game goes on.</summary>
+    static void Invoke(MethodInfo method, MonoBehaviour script, object[] arguments)
+    {
+        try
+        {
+            method.Invoke(script, arguments);
+        }
+        catch (TargetInvocationException exception)
+        {
+            UnityEngine.Debug.Log(exception.InnerException.GetType().Name + ": " + exception.InnerException.Message);
         }
     }
 

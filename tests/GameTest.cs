@@ -43,7 +43,9 @@ public abstract class GameTest : IDisposable
         {
             Assert.Equal(string.Empty, host.Run(command));
         }
-        return host.Screen();
+        string screen = host.Screen();
+        Assert.DoesNotContain("Exception", screen);
+        return screen;
     }
 
     /// <summary>A new game from the menu up to the game screen, Player 1 Balrok and Player 2 Cast.</summary>
