@@ -27,11 +27,11 @@ public class AttackTests : GameTest
     public void AttackAgainstTheAIFightsForTheClickedLand()
     {
         NewGame(single: true);
-        int soldiers2 = Player2.Soldier;
-        Assert.Contains("Text AorD: Attack", Do("Attack", "click 29", "type Value 10"));
+        Player2.Soldier = 3;
+        Assert.Contains("Text AorD: Attack", Do("Attack", "click 29", "type Value 70"));
         Assert.Contains("== 1 Game", Do("A"));
-        Fought(10, 150, soldiers2 / 3, soldiers2);
-        Assert.Equal(300 - 40, Player1.Food);
+        Fought(70, 150, 1, 3);
+        Assert.Equal(300 - 280, Player1.Food);
     }
 
     [Fact]
@@ -49,14 +49,14 @@ public class AttackTests : GameTest
     public void AttackBetweenTwoPlayersAsksTheDefenderThroughWaiting()
     {
         NewGame();
-        Assert.Contains("== 10 Waiting", Do("Attack", "click 29", "type Value 10", "A"));
+        Assert.Contains("== 10 Waiting", Do("Attack", "click 29", "type Value 70", "A"));
         string screen = Do("Confirm");
         Assert.Contains("Text AorD: Defense", screen);
         Assert.Contains("Text PlayerInfo: Player:2", screen);
         Assert.Contains("Button B: off", screen);
-        Assert.Contains("== 10 Waiting", Do("type Value 5", "A"));
-        Fought(10, 150, 5, 100);
-        Assert.Equal((260, 190), (Player1.Food, Player2.Food));
+        Assert.Contains("== 10 Waiting", Do("type Value 1", "A"));
+        Fought(70, 150, 1, 100);
+        Assert.Equal((20, 198), (Player1.Food, Player2.Food));
         Assert.Contains("Text AorD: Attack", Do("Confirm"));
     }
 }
