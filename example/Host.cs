@@ -123,8 +123,9 @@ public class Host
             {
                 string[] call = listener.TrimEnd(')').Split('(');
                 MonoBehaviour target = scripts.First(s => s.GetType().GetMethod(call[0]) != null);
+                MethodInfo method = target.GetType().GetMethod(call[0]);
                 object[] arguments = call.Length > 1 ? new object[] { int.Parse(call[1]) } : null;
-                button.onClick.AddListener(() => Invoke(target.GetType().GetMethod(call[0]), target, arguments));
+                button.onClick.AddListener(() => Invoke(method, target, arguments));
             }
         }
         foreach (MonoBehaviour script in scripts)
@@ -190,7 +191,10 @@ public class Host
     /// </summary>
     public string Run(string command)
     {
-        string[] words = command.Trim().Split(' ', 3);
+        string name = command.Trim();
+        string[] words = name.Split(' ', 3);
+        InputField field = words.Length > 1 ? Find<InputField>(words[1]) : null;
+        Button button = Find<Button>(name);
         int land;
         if (words[0] == "esc")
         {
@@ -201,16 +205,15 @@ public class Host
             Input.mousePosition = Place(land);
             Input.mouseButtonDown = 0;
         }
-        else if (words[0] == "type" && words.Length > 1 && Find<InputField>(words[1]) != null)
+        else if (words[0] == "type" && field != null)
         {
-            Find<InputField>(words[1]).text = words.Length > 2 ? words[2] : string.Empty;
+            field.text = words.Length > 2 ? words[2] : string.Empty;
         }
-        else if (Find<Button>(command.Trim()) != null)
+        else if (button != null)
         {
-            Button button = Find<Button>(command.Trim());
             if (!button.interactable)
             {
-                return command.Trim() + " is off and can't be pressed";
+                return name + " is off and can't be pressed";
             }
             button.onClick.Invoke();
         }
