@@ -19,6 +19,10 @@ public class SpecialNation : MonoBehaviour
     /// </summary>
     private int stars=5, astars=1, dstars=1, fstars=1, gstars=1, bstars=1;
     public InputField name;
+    void Start()
+    {
+        Helper.GetValues();
+    }
     // Update is called once per frame
        void Update()
     {

@@ -1,39 +1,49 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts from its own empty PlayerPrefs file and the game's statics as a new run has them.
+/// Each test has its own PlayerPrefs file, empty at its start.
 /// </summary>
 public abstract class GameTest : IDisposable
 {
     readonly string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
     protected Host host;
 
-    protected GameTest()
+    public void Dispose()
     {
-        PlayerPrefs.path = prefs;
+        File.Delete(prefs);
+    }
+
+    /// <summary>A new run of the program at the scene.</summary>
+    protected void Launch(int scene = 0)
+    {
+        NewProcess();
+        host = new Host(scene);
+    }
+
+    /// <summary>The game's statics and log as a new process has them; the PlayerPrefs file is read afresh.</summary>
+    protected void NewProcess()
+    {
+        foreach (Type player in new[] { typeof(Player1), typeof(Player2) })
+        {
+            foreach (FieldInfo field in player.GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                field.SetValue(null, field.FieldType == typeof(string) ? string.Empty : null);
+            }
+        }
         Game.Nturn = 0;
         Game.AttackCount = 0;
         Attack.attack = true;
         Attack.selectedplace = null;
         AI.aiattacking = false;
         StartSc.isruleslearned = false;
-    }
-
-    public void Dispose()
-    {
-        File.Delete(prefs);
-    }
-
-    /// <summary>A new run of the program at the scene: statics stay, the PlayerPrefs file is read afresh.</summary>
-    protected void Launch(int scene = 0)
-    {
+        UnityEngine.Debug.messages.Clear();
         PlayerPrefs.path = prefs;
-        host = new Host(scene);
     }
 
     /// <summary>Runs each command, none of them refused, and returns the screen.</summary>
