@@ -83,10 +83,7 @@ public class Host
     /// </summary>
     void Load(int index)
     {
-        foreach (MonoBehaviour script in scripts)
-        {
-            Call(script, "OnDestroy");
-        }
+        Unload();
         var settings = BuildSettings[index];
         SceneManager.activeScene = new Scene { buildIndex = index, name = settings.name };
         scripts = settings.scripts.Select(t => (MonoBehaviour)Activator.CreateInstance(t)).ToList();
@@ -137,6 +134,15 @@ public class Host
             Call(script, "Start");
         }
         Frame();
+    }
+
+    /// <summary>OnDestroy on the loaded scene's scripts, as when the scene is left or the application quits.</summary>
+    public void Unload()
+    {
+        foreach (MonoBehaviour script in scripts)
+        {
+            Call(script, "OnDestroy");
+        }
     }
 
     static void Call(MonoBehaviour script, string message)

@@ -1,6 +1,7 @@
 /*
  * Starts the game in the console at scene 0, or at the scene whose index is given, then reads one
- * command a line and shows the screen after each; "quit" or the game's own Quit ends it.
+ * command a line and shows the screen after each; "quit", the game's own Quit or the end of the
+ * input ends it, and the loaded scene's scripts then get OnDestroy, as when the engine quits.
  */
 using System;
 using UnityEngine;
@@ -23,5 +24,6 @@ public static class Program
             }
             Console.Write(host.Screen());
         }
+        host.Unload();
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -157,5 +159,28 @@ public class TurnTests : GameTest
         Assert.Contains("Image common: BlueFlag", screen);
         Assert.Equal(450, Player1.Money);
         Assert.Equal(310, Player1.Food);
+    }
+
+    [Fact]
+    public void QuittingTheProgramSavesWhatTheLoadedSceneSavesWhenLeft()
+    {
+        NewProcess();
+        TextReader input = Console.In;
+        TextWriter output = Console.Out;
+        StringWriter screen = new StringWriter();
+        Console.SetIn(new StringReader("Two\nbal\nnc\ncas\nnc\nStart\nShop\ntype Food 10\nBuy\nquit\n"));
+        Console.SetOut(screen);
+        try
+        {
+            Program.Main(new string[0]);
+        }
+        finally
+        {
+            Console.SetIn(input);
+            Console.SetOut(output);
+        }
+        Assert.DoesNotContain("Exception", screen.ToString());
+        Launch();
+        Assert.Contains("Text Info: P1\n           450\n           310", Do("Confirm"));
     }
 }
