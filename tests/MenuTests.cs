@@ -56,7 +56,6 @@ public class MenuTests : GameTest
         Launch();
         Assert.Contains("Button Confirm: off", host.Screen());
         Do("Two", "bal", "nc", "cas", "nc", "Start", "esc");
-        Player1.Money = 0;
         Launch();
         screen = host.Screen();
         Assert.Contains("GameObject RP: hidden", screen);

@@ -152,7 +152,6 @@ public class TurnTests : GameTest
     {
         NewGame();
         Do("Shop", "type Food 10", "Buy", "esc", "EndTurn");
-        Game.Nturn = 0;
         Launch();
         string screen = Do("Confirm");
         Assert.Contains("Text Info: P2\n           1272\n           264\n           140", screen);
