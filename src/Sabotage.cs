@@ -43,7 +43,7 @@ public class Sabotage : MonoBehaviour
     {
         if(Game.Nturn %2 == 0)
         {
-            if(Player1.Unrest >= 1 && Player1.Money >= 250)
+            if(Player1.Unrest > 1 && Player1.Money >= 250)
             {
                 Player1.Money -=250;
                 Player1.Unrest -=1;
@@ -81,7 +81,7 @@ public class Sabotage : MonoBehaviour
     {
             if (Game.Nturn % 2 == 0)
             {
-                if(Player1.Money >= 400)
+                if(Player1.Money >= 400 && Player2.Farms > 0)
                 {
                     Player1.Money-=400;
                     int rand = Random.Range(1,3);
@@ -93,7 +93,7 @@ public class Sabotage : MonoBehaviour
             }
             else
             {
-                if(Player2.Money >= 400)
+                if(Player2.Money >= 400 && Player1.Farms > 0)
                 {
                     Player2.Money-=400;
                     int rand = Random.Range(1,3);
@@ -110,7 +110,7 @@ public class Sabotage : MonoBehaviour
     {
         if (Game.Nturn % 2 == 0)
             {
-                if(Player1.Money >= 400)
+                if(Player1.Money >= 400 && Player2.CaravanSerais > 0)
                 {
                     Player1.Money-=400;
                     int rand = Random.Range(1,3);
@@ -122,7 +122,7 @@ public class Sabotage : MonoBehaviour
             }
             else
             {
-                if(Player2.Money >= 400)
+                if(Player2.Money >= 400 && Player1.CaravanSerais > 0)
                 {
                     Player2.Money-=400;
                     int rand = Random.Range(1,3);

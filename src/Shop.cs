@@ -17,12 +17,12 @@ public class Shop : MonoBehaviour
         sok= int.TryParse(Soldier.text,out svar);
         if (Game.Nturn % 2 == 0)
         {
-            if (Player1.Money>=fvar*5 && fok)
+            if (Player1.Money>=fvar*5 && fok && fvar > 0)
             {
                 Player1.Money -=System.Convert.ToInt32(Food.text)*5;
                 Player1.Food +=System.Convert.ToInt32(Food.text);
             }
-            if(Player1.Money>=svar*10 && sok)
+            if(Player1.Money>=svar*10 && sok && svar > 0)
             {
                 Player1.Money -=System.Convert.ToInt32(Soldier.text)*10;
                 Player1.Soldier +=System.Convert.ToInt32(Soldier.text);
@@ -30,12 +30,12 @@ public class Shop : MonoBehaviour
         }
         if (Game.Nturn % 2 == 1)
         {
-             if (Player2.Money>=fvar*5 && fok)
+             if (Player2.Money>=fvar*5 && fok && fvar > 0)
             {
                 Player2.Money -=System.Convert.ToInt32(Food.text)*5;
                 Player2.Food +=System.Convert.ToInt32(Food.text);
             }
-            if(Player2.Money>=svar*10 && sok)
+            if(Player2.Money>=svar*10 && sok && svar > 0)
             {
                 Player2.Money -=System.Convert.ToInt32(Soldier.text)*10;
                 Player2.Soldier +=System.Convert.ToInt32(Soldier.text);

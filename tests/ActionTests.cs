@@ -14,6 +14,7 @@ public class ActionTests : GameTest
     [Theory]
     [InlineData("71")]
     [InlineData("ten")]
+    [InlineData("-5")]
     public void ShopBuysNothingWithTooLittleMoneyOrNoNumber(string amount)
     {
         NewGame();
@@ -60,10 +61,12 @@ public class ActionTests : GameTest
         NewGame();
         Do("Sabotage");
         Player1.Money = 2000;
-        Player1.Unrest = 1;
-        Player2.Farms = Player2.CaravanSerais = 3;
+        Player1.Unrest = 2;
         Do("LU", "LU", "BU");
-        Assert.Equal((2000 - 250 - 300, 0, 1), (Player1.Money, Player1.Unrest, Player2.Unrest));
+        Assert.Equal((2000 - 250 - 300, 1, 1), (Player1.Money, Player1.Unrest, Player2.Unrest));
+        Do("BEF", "AEC");
+        Assert.Equal((2000 - 250 - 300, 0, 0), (Player1.Money, Player2.Farms, Player2.CaravanSerais));
+        Player2.Farms = Player2.CaravanSerais = 3;
         Do("BEF", "AEC", "PEF");
         Assert.Equal(2000 - 250 - 300 - 400 - 400 - 300, Player1.Money);
         Assert.InRange(Player2.Farms, 2, 3);
