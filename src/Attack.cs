@@ -69,10 +69,8 @@ public class Attack : MonoBehaviour
         if(attack==true)
         {
             B.interactable = true;
-            if (!isselect() && Game.AttackCount >= 4)
-            {
-                A.interactable = false;
-            }
+            isselect();//show the selected place
+            A.interactable = Game.AttackCount < 4;
         }
         else
         {
@@ -86,13 +84,13 @@ public class Attack : MonoBehaviour
         if (isselect())//check if a land is selected
         {
 
-            if (int.TryParse(Value.text, out trying))//get value from user and check input
+            if (int.TryParse(Value.text, out trying) && trying >= 0)//get value from user and check input
             {
                 if (attack == true)//attack
                 {
                     if (Game.Nturn % 2 == 0)//turn
                     {
-                        if (Player1.Soldier >= trying && Player1.Food >= trying * 4)//atcking
+                        if (Player1.Soldier >= trying && Player1.Food >= trying * 4 && trying > 0)//atcking
                         {
                             atacking = trying;//atcking value
 
@@ -119,14 +117,24 @@ public class Attack : MonoBehaviour
                                 attack = false;//change to ask other player
                             }
                         }
+                        else
+                        {
+                            CurrentMod.text = "Not Enough Soldier or Food";
+                            return;
+                        }
                     }
                     else
                     {
 
-                        if (Player2.Soldier >= trying && Player2.Food >= trying * 4)//atcking
+                        if (Player2.Soldier >= trying && Player2.Food >= trying * 4 && trying > 0)//atcking
                         {
                             atacking = trying;//atcking value
                             attack = false;//change to ask other player
+                        }
+                        else
+                        {
+                            CurrentMod.text = "Not Enough Soldier or Food";
+                            return;
                         }
                     }
                 }
@@ -145,6 +153,11 @@ public class Attack : MonoBehaviour
                             Player1.Food -= atacking * 4;
                             war(Player1.AD, Player2.DD, Player1.Unrest, Player2.Unrest);
                         }
+                        else
+                        {
+                            CurrentMod.text = "Not Enough Soldier or Food";
+                            return;
+                        }
                     }
                     else
                     {
@@ -156,6 +169,11 @@ public class Attack : MonoBehaviour
                             Player2.Food -= atacking * 4;
                             Player1.Food -= defending*2 ;
                             war(Player2.AD, Player1.DD, Player2.Unrest, Player1.Unrest);
+                        }
+                        else
+                        {
+                            CurrentMod.text = "Not Enough Soldier or Food";
+                            return;
                         }
                     }
                 }
@@ -196,7 +214,7 @@ public class Attack : MonoBehaviour
             if (a > b)
             {
                 defending --;
-                if (defending <0)//turn end
+                if (defending <= 0)//turn end
                 {
                     selected.transform.position = new Vector2(-10, -10);
                     en = false;
@@ -220,7 +238,10 @@ public class Attack : MonoBehaviour
                             Player1.VLandsNumbers.Add(int.Parse(selectedplace));
                         }
                         Player1.Unrest++;
-                        Player2.Unrest--;
+                        if (Player2.Unrest > 0)
+                        {
+                            Player2.Unrest--;
+                        }
                     }
                     else
                     {
@@ -242,17 +263,20 @@ public class Attack : MonoBehaviour
                             Player2.VLandsNumbers.Add(int.Parse(selectedplace));
                         }
                         Player2.Unrest++;
-                        Player1.Unrest--;
+                        if (Player1.Unrest > 0)
+                        {
+                            Player1.Unrest--;
+                        }
                     }
                     selectedplace = null;//unselect
-                    CurrentMod.text = "You Won!";
+                    CurrentMod.text = attack == true ? "You Won!" : "You Lost!";
                     attack = true;//defense sec end
                 }
             }
             if(a<b)//opposite from first
             {  
                 atacking --;
-                if (atacking < 0)
+                if (atacking <= 0)
                 {
                     en = false;
                     if (Game.Nturn % 2 == 0)
@@ -263,7 +287,7 @@ public class Attack : MonoBehaviour
                     {
                         Player1.Soldier += defending;
                     }
-                    CurrentMod.text = "You Lost!";
+                    CurrentMod.text = attack == true ? "You Lost!" : "You Won!";
                     attack = true;
                 }
             }

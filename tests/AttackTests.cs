@@ -21,6 +21,7 @@ public class AttackTests : GameTest
             Assert.InRange(Player2.Soldier, soldiers2 - defenders, soldiers2);
         }
         Assert.Equal(1, Game.AttackCount);
+        Assert.Equal(won ? (1, 0) : (0, 0), (Player1.Unrest, Player2.Unrest));
     }
 
     [Fact]
@@ -35,14 +36,20 @@ public class AttackTests : GameTest
     }
 
     [Fact]
-    public void AttackNeedsANeighbouringLandANumberAndTheSoldiersAndFood()
+    public void AttackNeedsANeighbouringLandAPositiveNumberTheSoldiersAndFoodAndAFreeAttack()
     {
         NewGame(single: true);
         Assert.Contains("Text CurrentMod: Attack = 1 Soldier use 4 Food", Do("Attack", "click 64", "A"));
         Assert.Contains("Text CurrentMod: Enter a Value", Do("click 29", "A"));
-        Do("type Value 151", "A");
+        Assert.Contains("Text CurrentMod: Not Enough Soldier or Food", Do("type Value 151", "A"));
+        Assert.Contains("Text CurrentMod: Enter a Value", Do("type Value -10", "A"));
+        string screen = Do("type Value 0", "A");
+        Assert.Contains("Text CurrentMod: Not Enough Soldier or Food", screen);
+        Assert.Contains("Button A: on", screen);
         Assert.Equal((0, 150, 300), (Game.AttackCount, Player1.Soldier, Player1.Food));
-        Assert.Contains("== 1 Game", Do("Confirm", "B"));
+        Game.AttackCount = 4;
+        Assert.Contains("Button A: off", Do("click 29"));
+        Assert.Contains("== 1 Game", Do("B"));
     }
 
     [Fact]
