@@ -48,10 +48,11 @@ public class AI : MonoBehaviour
     }
     void Sabotage()
     {
-        if (Player2.Unrest>1)
+        if (Player2.Unrest>1 && Player2.Money >= 250)
         {
             Player2.Money -= 250;
             Player2.Unrest--;
+            Calculate();
         }
         if(a>3)
         {
@@ -76,17 +77,17 @@ public class AI : MonoBehaviour
             {
                 x = Player2.Soldier /4;
             }
-            if(x>0)//decisiong to attack
+            if(x>0 && Player1.LandsNumbers.Count + Player1.SLandsNumbers.Count + Player1.VLandsNumbers.Count > 0)//decisiong to attack
             {
                 Info.text += "\nAI Decided to Attack";
                 //set place
                 int y = 0;
                 while (!Helper.searchforp2(y))
                 {
-                    y = Random.Range(0,47);//could be optimized
+                    y = Random.Range(0,65);//could be optimized
                 }
                 Attack.x = Helper.ObjectX[y% 8];
-                Attack.y = Helper.ObjectY[y / 8];
+                Attack.y = Helper.ObjectY[(y - 1) / 8];
                 Attack.selectedplace = y.ToString();
                 Attack.attack = false;//mod setting
                 //set value
@@ -154,7 +155,7 @@ public class AI : MonoBehaviour
             if(Player2.Money> Player2.Soldier / 2*5)
             {
                 Player2.Money -= Player2.Soldier / 2 * 5;
-                Player2.Food += Player2.Soldier / 2*5;
+                Player2.Food += Player2.Soldier / 2;
             }
         }
         else if(c / b > 2)
@@ -164,7 +165,7 @@ public class AI : MonoBehaviour
         }
         else if (c / b > 1.5)
         {
-            Player2.Soldier += Player2.Money/2;
+            Player2.Soldier += Player2.Money/2/10;
             Player2.Money -=Player2.Money / 2;
         }
     }

@@ -114,7 +114,7 @@ public class Game : MonoBehaviour
                 x = 100 / x;
             }
             int y = Random.Range(0, x);
-            if (y == 1)
+            if (y == 0 && Player1.Unrest > 0 && Player1.LandsNumbers.Count > 0)
             {
                 int pos = 0;
                 while (!Player1.LandsNumbers.Contains(pos))
@@ -124,7 +124,10 @@ public class Game : MonoBehaviour
                 Player1.LandsNumbers.Remove(pos);//switch player
                 Player2.LandsNumbers.Add(pos);
             }
-            Player1.Unrest--;//unrest dimiss
+            if (Player1.Unrest > 0)
+            {
+                Player1.Unrest--;//unrest dimiss
+            }
 
         }
         else//opposite
@@ -135,7 +138,7 @@ public class Game : MonoBehaviour
                 x = 100 / x;
             }
             int y = Random.Range(0, x);
-            if (y == 1)
+            if (y == 0 && Player2.Unrest > 0 && Player2.LandsNumbers.Count > 0)
             {
                 int pos = 0;
                 while (!Player2.LandsNumbers.Contains(pos))
@@ -145,7 +148,10 @@ public class Game : MonoBehaviour
                 Player2.LandsNumbers.Remove(pos);
                 Player1.LandsNumbers.Add(pos);
             }
-            Player2.Unrest--;
+            if (Player2.Unrest > 0)
+            {
+                Player2.Unrest--;
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -56,6 +57,14 @@ public abstract class GameTest : IDisposable
         string screen = host.Screen();
         Assert.DoesNotContain("Exception", screen);
         return screen;
+    }
+
+    /// <summary>Runs the commands, failing if the game hangs.</summary>
+    protected string Within(Func<string> run)
+    {
+        Task<string> task = Task.Run(run);
+        Assert.True(task.Wait(10000), "the game hangs");
+        return task.Result;
     }
 
     /// <summary>A new game from the menu up to the game screen, Player 1 Balrok and Player 2 Cast.</summary>

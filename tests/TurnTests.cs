@@ -79,6 +79,37 @@ public class TurnTests : GameTest
     }
 
     [Theory]
+    [InlineData(1000, 110, 200, 1000, 160, 100)]
+    [InlineData(600, 160, 1000, 700, 200, 200)]
+    public void AIBuysSoldiersAtTenAndFoodAtFive(int food, int soldier, int money, int food2, int soldier2, int money2)
+    {
+        NewGame(single: true);
+        Player2.FG = Player2.GG = 0;
+        (Player2.Food, Player2.Soldier, Player2.Money) = (food, soldier, money);
+        Do("EndTurn");
+        // Villages give 40 soldiers; the second AI also sabotages for 300 first.
+        Assert.Equal((food2, soldier2, money2), (Player2.Food, Player2.Soldier, Player2.Money));
+    }
+
+    [Fact]
+    public void AIAttacksPlayer1sLastLandWhereverItLiesThenStops()
+    {
+        NewGame(single: true);
+        Player1.LandsNumbers = new List<int> { 64 };
+        Player1.SLandsNumbers.Clear();
+        Player1.VLandsNumbers.Clear();
+        Player2.LandsNumbers.Remove(64);
+        Player2.Food = 2000;
+        Player2.Soldier = 200;
+        Assert.Contains("Object selected(Clone) at (2.265, -1.48)", Within(() => Do("EndTurn")));
+        Assert.Contains("Text CurrentMod: Not Enough Soldier or Food", Do("type Value 1000", "A"));
+        Assert.True(AI.aiattacking);
+        string screen = Within(() => Do("type Value 0", "A"));
+        Assert.Contains("AI Turn is Over", screen);
+        Assert.Empty(Player1.LandsNumbers);
+    }
+
+    [Theory]
     [InlineData(1, "PLAYER2 WON!!!")]
     [InlineData(2, "PLAYER1 WON!!!")]
     public void GameOverWhenAPlayerHasNoLandLeft(int loser, string winner)
@@ -123,17 +154,24 @@ public class TurnTests : GameTest
         Assert.Contains("special(Clone)", Do("Start"));
     }
 
-    [Theory]
-    [InlineData(0)]
-    [InlineData(-1)]
-    public void UnrestFallsAndNoLandChangesHandsAtOrBelowZero(int unrest)
+    [Fact]
+    public void UnrestStaysAtZeroAndNoLandChangesHands()
     {
         NewGame();
-        Player1.Unrest = unrest;
         Do("EndTurn");
-        Assert.Equal(unrest - 1, Player1.Unrest);
+        Assert.Equal(0, Player1.Unrest);
         Assert.Equal(Helper.defLandNumbers1, Player1.LandsNumbers);
         Assert.Equal(Helper.defLandNumbers2, Player2.LandsNumbers);
+    }
+
+    [Fact]
+    public void HighUnrestGivesUpAnOrdinaryLandOnlyWhenThereIsOne()
+    {
+        NewGame();
+        Player1.Unrest = 20;
+        Player1.LandsNumbers.Clear();
+        Within(() => Do("EndTurn"));
+        Assert.Equal((19, 16), (Player1.Unrest, Player2.LandsNumbers.Count));
     }
 
     [Fact]
