@@ -36,7 +36,7 @@ public class AttackTests : GameTest
     }
 
     [Fact]
-    public void AttackNeedsANeighbouringLandAPositiveNumberTheSoldiersAndFoodAndAFreeAttack()
+    public void AttackNeedsANeighbouringLandAPositiveNumberTheSoldiersAndFoodAndFewerThanFourAttacks()
     {
         NewGame(single: true);
         Assert.Contains("Text CurrentMod: Attack = 1 Soldier use 4 Food", Do("Attack", "click 64", "A"));
