@@ -5,9 +5,9 @@ public class AI : MonoBehaviour
 {
     public Text Info;
     public Button Confirm;
-    float c = Player2.Food;
-    float b = Player2.Soldier*4;
-    float a = Player2.Money/100;
+    float food = Player2.Food;
+    float attackFood = Player2.Soldier*4;
+    float moneyInHundreds = Player2.Money/100;
     public static bool aiattacking = false;
     // Start is called before the first frame update
     void Start()
@@ -54,7 +54,7 @@ public class AI : MonoBehaviour
             Player2.Unrest--;
             Calculate();
         }
-        if(a>3)
+        if(moneyInHundreds>3)
         {
             Player1.Unrest++;
             Player2.Money -= 300;
@@ -64,36 +64,36 @@ public class AI : MonoBehaviour
     {
         if(Game.AttackCount<4)
         {
-            int x = 0;
-            if(c/b>2)
+            int soldiers = 0;
+            if(food/attackFood>2)
             {
-                x = Player2.Soldier*3/4;
+                soldiers = Player2.Soldier*3/4;
             }
-            else if(c/b>1.5)
+            else if(food/attackFood>1.5)
             {
-                x = Player2.Soldier /2;
+                soldiers = Player2.Soldier /2;
             }
             else if(Player2.Food > 800 && Player2.Soldier > 100)
             {
-                x = Player2.Soldier /4;
+                soldiers = Player2.Soldier /4;
             }
-            if(x>0 && Player1.LandsNumbers.Count + Player1.SLandsNumbers.Count + Player1.VLandsNumbers.Count > 0)//decisiong to attack
+            if(soldiers>0 && Player1.LandsNumbers.Count + Player1.SLandsNumbers.Count + Player1.VLandsNumbers.Count > 0)//decisiong to attack
             {
                 Info.text += "\nAI Decided to Attack";
                 //set place
-                int y = 0;
-                while (!Helper.searchforp2(y))
+                int land = 0;
+                while (!Helper.searchforp2(land))
                 {
-                    y = Random.Range(0,65);//could be optimized
+                    land = Random.Range(0,65);//could be optimized
                 }
-                Attack.x = Helper.ObjectX[y% 8];
-                Attack.y = Helper.ObjectY[(y - 1) / 8];
-                Attack.selectedplace = y.ToString();
+                Attack.x = Helper.ObjectX[land% 8];
+                Attack.y = Helper.ObjectY[(land - 1) / 8];
+                Attack.selectedplace = land.ToString();
                 Attack.attack = false;//mod setting
                 //set value
-                Attack.atacking = x;
+                Attack.atacking = soldiers;
                 aiattacking = true;
-                x = 0;
+                soldiers = 0;
                 //transfer to attack page
                 UnityEngine.SceneManagement.SceneManager.LoadScene(7);
             }
@@ -106,7 +106,7 @@ public class AI : MonoBehaviour
         Info.text += "\nAI Thinking";
         if (Player2.BC == 50)
         {
-            if (a > 6)
+            if (moneyInHundreds > 6)
             {
                 int x = Random.Range(0, 2);
                 if (x == 0)//finish processs
@@ -123,7 +123,7 @@ public class AI : MonoBehaviour
         }
         else if (Player2.BC == 80)
         {
-            if (a > 10)
+            if (moneyInHundreds > 10)
             {
                 int x = Random.Range(0, 2);
                 if (x == 0)
@@ -144,12 +144,12 @@ public class AI : MonoBehaviour
     {
         Info.text = "AI Turn Just Began";//get ready
         //shopping(using macroeconomic)
-        if (c/b <= 0.5)
+        if (food/attackFood <= 0.5)
         {
             Player2.Food += Player2.Money/5;
             Player2.Money = 0;
         }
-        else if (c / b < 1)
+        else if (food / attackFood < 1)
         {
             //buy food if money is enough
             if(Player2.Money> Player2.Soldier / 2*5)
@@ -158,12 +158,12 @@ public class AI : MonoBehaviour
                 Player2.Food += Player2.Soldier / 2;
             }
         }
-        else if(c / b > 2)
+        else if(food / attackFood > 2)
         {
             Player2.Soldier += Player2.Money/10;
             Player2.Money = 0;
         }
-        else if (c / b > 1.5)
+        else if (food / attackFood > 1.5)
         {
             Player2.Soldier += Player2.Money/2/10;
             Player2.Money -=Player2.Money / 2;
@@ -172,8 +172,8 @@ public class AI : MonoBehaviour
     void Calculate()
     {
         //RECALCULATE
-       c = Player2.Food ;
-        b = Player2.Soldier*4;
-        a = Player2.Money / 100;
+       food = Player2.Food ;
+        attackFood = Player2.Soldier*4;
+        moneyInHundreds = Player2.Money / 100;
     }
 }
