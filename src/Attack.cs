@@ -24,7 +24,7 @@ public class Attack : MonoBehaviour
     public static int defending = 0;
     public InputField Value;
     private bool aidefending = false;//extra false
-    private int trying = 0;
+    private int amount = 0;
     // Start is called before the first frame update
     void Start()
     {
@@ -84,15 +84,15 @@ public class Attack : MonoBehaviour
         if (isselect())//check if a land is selected
         {
 
-            if (int.TryParse(Value.text, out trying) && trying >= 0)//get value from user and check input
+            if (int.TryParse(Value.text, out amount) && amount >= 0)//get value from user and check input
             {
                 if (attack == true)//attack
                 {
                     if (Game.Nturn % 2 == 0)//turn
                     {
-                        if (Player1.Soldier >= trying && Player1.Food >= trying * 4 && trying > 0)//atcking
+                        if (Player1.Soldier >= amount && Player1.Food >= amount * 4 && amount > 0)//atcking
                         {
-                            atacking = trying;//atcking value
+                            atacking = amount;//atcking value
 
                             if (Player2.isAI == true)//determine ai or playable
                             {
@@ -126,9 +126,9 @@ public class Attack : MonoBehaviour
                     else
                     {
 
-                        if (Player2.Soldier >= trying && Player2.Food >= trying * 4 && trying > 0)//atcking
+                        if (Player2.Soldier >= amount && Player2.Food >= amount * 4 && amount > 0)//atcking
                         {
-                            atacking = trying;//atcking value
+                            atacking = amount;//atcking value
                             attack = false;//change to ask other player
                         }
                         else
@@ -144,9 +144,9 @@ public class Attack : MonoBehaviour
 
                     if (Game.Nturn % 2 == 0)
                     {
-                        if (Player2.Soldier >= trying && Player2.Food >= trying * 2)//defense
+                        if (Player2.Soldier >= amount && Player2.Food >= amount * 2)//defense
                         {
-                            defending = trying;
+                            defending = amount;
                             Player1.Soldier -= atacking ;
                             Player2.Soldier -= defending;
                             Player2.Food -= defending*2 ;
@@ -161,9 +161,9 @@ public class Attack : MonoBehaviour
                     }
                     else
                     {
-                        if (Player1.Soldier >= trying && Player1.Food >= trying * 2)
+                        if (Player1.Soldier >= amount && Player1.Food >= amount * 2)
                         {
-                            defending = trying;
+                            defending = amount;
                             Player2.Soldier -= atacking;
                             Player1.Soldier -= defending ;
                             Player2.Food -= atacking * 4;
@@ -201,23 +201,23 @@ public class Attack : MonoBehaviour
     private void war(int ad, int dd,int au,int du)//war between 2 player soldier/starting from attacking
     {
         Game.AttackCount++;
-        bool en = true;
-        while (en == true)
+        bool fighting = true;
+        while (fighting == true)
         {
-            int a = Random.Range(1, 7) * ad - au*4;
-            int b = Random.Range(1, 7) * dd-du*4;
+            int attackRoll = Random.Range(1, 7) * ad - au*4;
+            int defenseRoll = Random.Range(1, 7) * dd-du*4;
             if(selectedplace =="1" ||selectedplace =="2" || selectedplace == "9" || selectedplace =="10" || selectedplace =="17" ||
                 selectedplace =="64" || selectedplace =="63" || selectedplace =="62" || selectedplace =="55" || selectedplace =="54")
             {//coast defending advantage
-                b += dd;
+                defenseRoll += dd;
             }
-            if (a > b)
+            if (attackRoll > defenseRoll)
             {
                 defending --;
                 if (defending <= 0)//turn end
                 {
                     selected.transform.position = new Vector2(-10, -10);
-                    en = false;
+                    fighting = false;
                     if (Game.Nturn % 2 == 0)
                     {
                         Player1.Soldier += atacking;//Player won
@@ -273,12 +273,12 @@ public class Attack : MonoBehaviour
                     attack = true;//defense sec end
                 }
             }
-            if(a<b)//opposite from first
+            if(attackRoll<defenseRoll)//opposite from first
             {  
                 atacking --;
                 if (atacking <= 0)
                 {
-                    en = false;
+                    fighting = false;
                     if (Game.Nturn % 2 == 0)
                     {
                         Player2.Soldier += defending;
