@@ -10,18 +10,18 @@ public class NationChoose : MonoBehaviour{
     public Button bal;
     public Button bul;
     public Button cas;
-    ColorBlock bc;
-    ColorBlock cb;
+    ColorBlock otherColors;
+    ColorBlock chosenColors;
     void Start()
     {
-        bc.normalColor=Color.blue;
-        bc.pressedColor=Color.cyan;
-        bc.highlightedColor=Color.yellow;
-        cb.normalColor=Color.green;
-        cb.pressedColor=Color.green;
-        cb.highlightedColor=Color.green;
-        cb.colorMultiplier=1;
-        bc.colorMultiplier=1;
+        otherColors.normalColor=Color.blue;
+        otherColors.pressedColor=Color.cyan;
+        otherColors.highlightedColor=Color.yellow;
+        chosenColors.normalColor=Color.green;
+        chosenColors.pressedColor=Color.green;
+        chosenColors.highlightedColor=Color.green;
+        chosenColors.colorMultiplier=1;
+        otherColors.colorMultiplier=1;
         SN.interactable=false;
         Helper.getAI();
         Helper.GetValues();
@@ -95,9 +95,9 @@ public class NationChoose : MonoBehaviour{
             Player2.BC = 100;
             Player2.R = "Balrok";
         }
-        bal.colors=cb;
-        bul.colors=bc;
-        cas.colors=bc;
+        bal.colors=chosenColors;
+        bul.colors=otherColors;
+        cas.colors=otherColors;
     }
     public void Buldan_pressed()
     {
@@ -125,9 +125,9 @@ public class NationChoose : MonoBehaviour{
             Player2.BC = 50;
             Player2.R = "Buldan";
         }
-        bul.colors=cb;
-        cas.colors=bc;
-        bal.colors=bc;
+        bul.colors=chosenColors;
+        cas.colors=otherColors;
+        bal.colors=otherColors;
     }
     public void Cast_pressed()
     {
@@ -155,9 +155,9 @@ public class NationChoose : MonoBehaviour{
             Player2.BC = 80;
             Player2.R = "Cast";
         }
-        cas.colors=cb;
-        bul.colors=bc;
-        bal.colors=bc;
+        cas.colors=chosenColors;
+        bul.colors=otherColors;
+        bal.colors=otherColors;
     }
     public void Ncontinue_Pressed()
     {
