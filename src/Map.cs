@@ -7,7 +7,7 @@ public class Map : MonoBehaviour
     public GameObject Red;
     public GameObject Blue;
 GameObject[] cols=new GameObject[46];
-    int[] iobjs = new int[]{
+    int[] landNumbers = new int[]{
         1,
         2,
         9,
@@ -105,9 +105,9 @@ GameObject[] cols=new GameObject[46];
     //Searchs for array and returns it's position 
     int Search(int a)
     {
-        for (int x = 0; x < 46; x++)
+        for (int x = 0; x < landNumbers.Length; x++)
         {
-            if (a == iobjs[x])
+            if (a == landNumbers[x])
             {
                 return x;
             }
