@@ -43,7 +43,7 @@ public static List<int> defVLandNumbers2=new List<int>(){22,23,30,46};
     /// </summary>
     public static void GetValues()
     {
-        getint();
+        getlands();
         Player1.Money = PlayerPrefs.GetInt("Player1.Money");
         Player1.Food = PlayerPrefs.GetInt("Player1.Food");
         Player1.Soldier = PlayerPrefs.GetInt("Player1.Soldier");
@@ -75,7 +75,7 @@ public static List<int> defVLandNumbers2=new List<int>(){22,23,30,46};
 
     public static void SetValues()
     {
-        setint();
+        setlands();
         PlayerPrefs.SetInt("Player1.Money", Player1.Money);
         PlayerPrefs.SetInt("Player1.Food", Player1.Food);
         PlayerPrefs.SetInt("Player1.Soldier", Player1.Soldier);
@@ -115,7 +115,7 @@ public static List<int> defVLandNumbers2=new List<int>(){22,23,30,46};
         Player2.isAI = Convert.ToBoolean(PlayerPrefs.GetInt("Player2.isAI"));
     }
 
-    private static void getint()
+    private static void getlands()
     {
         Player1.LandsNumbers = PlayerPrefsX.GetIntArray("Player1.LandNumbers");
         Player1.SLandsNumbers = PlayerPrefsX.GetIntArray("Player1.SLandNumbers");
@@ -127,7 +127,7 @@ public static List<int> defVLandNumbers2=new List<int>(){22,23,30,46};
         Player2.VLandsNumbers = PlayerPrefsX.GetIntArray("Player2.VLandNumbers");
     }
 
-    private static void setint()
+    private static void setlands()
     {
         PlayerPrefsX.SetIntArray("Player1.LandNumbers", Player1.LandsNumbers);
         PlayerPrefsX.SetIntArray("Player1.SLandNumbers", Player1.SLandsNumbers);
