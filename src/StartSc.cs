@@ -12,15 +12,14 @@ public class StartSc : MonoBehaviour
 {
     public GameObject RP;
     public Button Confirm;
-    public StartSc() { }
     public void SinglePressed()
     {
         Reset.Res();
         Player2.isAI = true; 
-        // The int overload of Range excludes its upper bound, so a is 0, 1 or 2 and exactly one
+        // The int overload of Range excludes its upper bound, so nation is 0, 1 or 2 and exactly one
         // branch below always runs.
-        int a = UnityEngine.Random.Range(0, 3);
-        if (a == 0)
+        int nation = UnityEngine.Random.Range(0, 3);
+        if (nation == 0)
         {
             Player2.Money = 500;
             Player2.Food = 300;
@@ -32,7 +31,7 @@ public class StartSc : MonoBehaviour
             Player2.BC = 100;
             Player2.R = "Balrok";
         }
-        else if (a == 1)
+        else if (nation == 1)
         {
             Player2.Money = 650;
             Player2.Food = 250;
@@ -44,7 +43,7 @@ public class StartSc : MonoBehaviour
             Player2.BC = 50;
             Player2.R = "Buldan";
         }
-        else if (a == 2)
+        else if (nation == 2)
         {
             Player2.Money = 600;
             Player2.Food = 200;
