@@ -81,8 +81,8 @@ public class SpecialNation : MonoBehaviour
     }
 
     public void cpressed()
-    { int a = PlayerPrefs.GetInt("ncount");
-        if(a==1)
+    { int ncount = PlayerPrefs.GetInt("ncount");
+        if(ncount==1)
         {Player2.R = name.text;
             Player2.Money = 650;
             Player2.Food = 250;
