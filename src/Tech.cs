@@ -3,7 +3,7 @@
  * Player1 and an odd one means Player2. Update redraws every price label and the money line each
  * frame. It enables the two cost-lowering buttons only while the cost is above its floor. Each
  * press handler charges the current tech cost TC from Money and applies one upgrade; with too
- * little money it does nothing. Escape loads build scene 1, and OnDestroy calls Helper.SetValues
+ * little money it does nothing. Escape loads the Game scene, 1, and OnDestroy calls Helper.SetValues
  * whenever this object is destroyed.
  */
 using UnityEngine;
